@@ -6,11 +6,8 @@ namespace UnityEngine
     public static class Motor
     {
         public static List<GameObject> Objetos = new();
-        internal static Dictionary<GameObject, float> porDestruir = new();
 
-        /// <summary>
-        /// Método que corre un fotograma: Start a los scripts nuevos, Update a todos, y quita los destruidos
-        /// </summary>
+        //corre un fotograma: Start a los scripts nuevos, Update a todos, y quita los destruidos
         public static void Fotograma(float segundos)
         {
             Time.deltaTime = segundos;
@@ -22,24 +19,13 @@ namespace UnityEngine
                 s.Llamar("Start");
             }
             scripts.ForEach(s => s.Llamar("Update"));
-            foreach (var o in porDestruir.Where(d => d.Value <= Time.time).Select(d => d.Key).ToList())
-            {
-                Objetos.Remove(o);
-                porDestruir.Remove(o);
-            }
+            Objetos.RemoveAll(o => o.plazo <= Time.time);
         }
     }
 
-    public static class Time
-    {
-        public static float deltaTime, time;
-    }
+    public static class Time { public static float deltaTime, time; }
 
-    public static class Debug
-    {
-        public static void Log(object mensaje) => Console.WriteLine(mensaje);
-        public static void LogError(object mensaje) => Console.Error.WriteLine(mensaje);
-    }
+    public static class Debug { public static void Log(object mensaje) => Console.WriteLine(mensaje); }
 
     public static class Input
     {
@@ -66,6 +52,7 @@ namespace UnityEngine
     public class GameObject
     {
         internal List<Component> componentes = new();
+        internal float? plazo;
         public string tag;
         public Transform transform = new();
         public GameObject() => Motor.Objetos.Add(this);
@@ -106,17 +93,14 @@ namespace UnityEngine
         public static T FindObjectOfType<T>() => Motor.Objetos.Select(o => o.GetComponent<T>()).FirstOrDefault(c => c != null);
         //llamarlo otra vez no retrasa el primer plazo
         public static void Destroy(GameObject objeto, float segundos = 0) =>
-            Motor.porDestruir[objeto] = Math.Min(Motor.porDestruir.GetValueOrDefault(objeto, float.MaxValue), Time.time + segundos);
+            objeto.plazo = Math.Min(objeto.plazo ?? float.MaxValue, Time.time + segundos);
         public static void print(object mensaje) => Debug.Log(mensaje);
     }
 }
 
 namespace UnityEngine.UI
 {
-    public class Text : Component
-    {
-        public string text;
-    }
+    public class Text : Component { public string text; }
 }
 
 namespace UnityEngine.SceneManagement
@@ -129,7 +113,7 @@ namespace UnityEngine.SceneManagement
         public static void LoadScene(string nombre)
         {
             if (Escenas.Contains(nombre)) Activa = nombre;
-            else Debug.LogError("La escena " + nombre + " no está en la build");
+            else Debug.Log("Error: la escena " + nombre + " no está en la build");
         }
     }
 }
