@@ -60,11 +60,9 @@ public class Movimiento : MonoBehaviour
             {
                 transform.Rotate(0, (Input.GetAxis("Horizontal") * Time.deltaTime * rotacion), 0);
             }
-            // Backward input moves along the local Y axis, not Z, so it lifts or lowers the
-            // character instead of walking back.
             if (Input.GetButton("Vertical") && Input.GetAxis("Vertical") < 0)
             {
-                transform.Translate(0, Input.GetAxis("Vertical") * Time.deltaTime * velocidad, 0);
+                transform.Translate(0, 0, Input.GetAxis("Vertical") * Time.deltaTime * velocidad);
             }
             if (Input.GetButton("Jump"))
             {

@@ -26,6 +26,13 @@ public class JuegoTests
     }
 
     [Fact]
+    public void RetrocedeSinSubirNiBajar()
+    {
+        Assert.Equal(0, Anim("1 Vertical=-1"));
+        Assert.Equal((0f, -4f), (jugador.transform.y, jugador.transform.z));
+    }
+
+    [Fact]
     public void AtacaSoloSinAvanzar()
     {
         Assert.Equal(2, Anim("0.1 Fire1"));
