@@ -21,6 +21,7 @@ public class OroEnPantalla : MonoBehaviour
         if (other.tag == "Chest" && Input.GetButton("Fire1"))
         {
             Destroy(other.gameObject);
+            other.tag = "Untagged";
             // Each chest adds 100; with 3 chests, oro shows 300.
             oro = oro + 100;
         }

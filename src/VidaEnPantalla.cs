@@ -24,6 +24,7 @@ public class VidaEnPantalla : MonoBehaviour
     {
         if (other.tag == "Food" && Input.GetButton("Fire2")) {
             Destroy(other.gameObject);
+            other.tag = "Untagged";
             vida=vida + 10;
         }
     }

@@ -72,7 +72,7 @@ namespace UnityEngine
     {
         public GameObject gameObject;
         public Transform transform => gameObject.transform;
-        public string tag => gameObject.tag;
+        public ref string tag => ref gameObject.tag;
         public T GetComponent<T>() => gameObject.GetComponent<T>();
     }
 
